@@ -26,6 +26,7 @@ namespace SLICE_NetworkConfigurationUtility
         public MainWindow(List<TextLogger> _loggers)
         {
             loggers = _loggers;
+            FW_Test_Utility.ServiceBase.GlobalServiceCallbackError += ServiceBase_GlobalServiceCallbackError;
             APILogger.Writer = new APILogger.Sink(LogStuff);
             APILogger.LogString("Netork Config Utility Started ===================");
             InitializeComponent();
