@@ -65,6 +65,7 @@ namespace Tests
             Assert.Equal(new[] { "(Windows Selected Route)", "dts0" }, Adapters.Items.Cast<string>());
             Assert.Equal("dts0", Adapters.SelectedItem);
             Assert.IsType<SLICEMulticast>(Panel.Controls.Cast<Control>().Single());
+            Assert.Equal(new[] { "IPAddress" }, Grid.Columns.Cast<DataGridViewColumn>().Where(column => !column.ReadOnly).Select(column => column.DataPropertyName));
             Assert.Contains("Program started", File.ReadAllText(_logFile));
             _window.Close();
             Assert.Contains("Program exiting", File.ReadAllText(_logFile));
