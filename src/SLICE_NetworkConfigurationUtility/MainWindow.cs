@@ -218,13 +218,13 @@ namespace SLICE_NetworkConfigurationUtility
                     strMessage = currException.Message;
                 }
 
-                String strStackStrace = "No stack trace";
+                String strStackTrace = "No stack trace";
                 if (!string.IsNullOrEmpty(currException.StackTrace))
                 {
-                    strStackStrace = currException.StackTrace;
+                    strStackTrace = currException.StackTrace;
                 }
 
-                strRetVal += string.Format(@" Inner execption of type {0} with message: {1} and stack trace: {2}", currException.GetType(), strMessage, strStackStrace);
+                strRetVal += string.Format(@" Inner execption of type {0} with message: {1} and stack trace: {2}", currException.GetType(), strMessage, strStackTrace);
 
                 currException = currException.InnerException;
             }
@@ -237,25 +237,17 @@ namespace SLICE_NetworkConfigurationUtility
         {
             try
             {
-                
-                try
-                {
-                    loggers.ForEach(
-                        (TextLogger logger) =>
-                        {
-                            logger.LogMessage(message);
-                        }
-                    );
-                }
-                catch (Exception e1)
-                {
-                    throw e1;
-                }
+                loggers.ForEach(
+                    (TextLogger logger) =>
+                    {
+                        logger.LogMessage(message);
+                    }
+                );
             }
-            catch (Exception e2)
+            catch (Exception ex)
             {
-                var result = MessageBox.Show(e2.Message);
-                APILogger.Log("MessageBox",e2,result);
+                var result = MessageBox.Show(ex.Message);
+                APILogger.Log("MessageBox",ex,result);
             }
         }
         #endregion Logging

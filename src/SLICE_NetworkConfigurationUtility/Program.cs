@@ -34,7 +34,7 @@ namespace SLICE_NetworkConfigurationUtility
                 {
                     Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + Settings.Default.LogFileFolder);
                 }
-                using (TextLogger logger = new TextLogger(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.LogFileFolder, Settings.Default.LogFileName),
+                using (TextLogger logger = new TextLogger(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Settings.Default.LogFileFolder, Settings.Default.LogFileName),
                                                           new TextLogger.WriteCycleExceptionHandler(OnLoggerException),
                                                           1000000))
                 {
